@@ -40,9 +40,8 @@ public class ScenerySpawner : MonoBehaviour {
 			
 			int i = Random.Range(0, sceneryAvailable.Count);
 			
-			// On an empty pool Range returns 0, so this skips indexing it; index 0 itself never
-			// spawns.
-			if(i != 0) {
+			// An empty pool has nothing to spawn.
+			if(sceneryAvailable.Count > 0) {
 				
 				sceneryAvailable[i].transform.position = scenerySpawners[Random.Range(0, scenerySpawners.Count)].position;
 				sceneryAvailable[i].gameObject.SetActive(true);

@@ -41,28 +41,26 @@ public class ScriptTests {
 
 	[Fact]
 	public void ScenerySpawnsFromPoolAndReturnsToIt() {
-		GameObject first = new GameObject(), second = new GameObject();
-		second.SetActive(false);
-		var spawner = Spawner(first, second);
-		for (int frame = 0; frame < 60 && spawner.sceneryAvailable.Count == 2; frame++)
-			Engine.Frame(0.5f);
-		Assert.Equal(new[] { first }, spawner.sceneryAvailable);
-		Assert.Equal(new[] { second }, spawner.sceneryUnavailable);
-		Assert.True(second.activeSelf);
-		Assert.Equal(new Vector3(9, 3, 0), second.transform.position);
+		var piece = new GameObject();
+		piece.SetActive(false);
+		var spawner = Spawner(piece);
+		Engine.Frame(0.5f);
+		Assert.Empty(spawner.sceneryAvailable);
+		Assert.Equal(new[] { piece }, spawner.sceneryUnavailable);
+		Assert.True(piece.activeSelf);
+		Assert.Equal(new Vector3(9, 3, 0), piece.transform.position);
+		Assert.Equal(0.25f, spawner.timeToSpawn);
 
-		ScenerySpawner.instance.ResetAvailable(second);
-		Assert.False(second.activeSelf);
-		Assert.Equal(new[] { first, second }, spawner.sceneryAvailable);
+		ScenerySpawner.instance.ResetAvailable(piece);
+		Assert.False(piece.activeSelf);
+		Assert.Equal(new[] { piece }, spawner.sceneryAvailable);
 		Assert.Empty(spawner.sceneryUnavailable);
 	}
 
 	[Fact]
-	public void PoolIndexZeroSpawnsNothingButResetsTheTimer() {
-		var spawner = Spawner(new GameObject());
+	public void EmptyPoolSpawnsNothingButResetsTheTimer() {
+		var spawner = Spawner();
 		Engine.Frame(0.5f);
-		Assert.Single(spawner.sceneryAvailable);
-		Assert.Empty(spawner.sceneryUnavailable);
 		Assert.Equal(0.25f, spawner.timeToSpawn);
 	}
 
